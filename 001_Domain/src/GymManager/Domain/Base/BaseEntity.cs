@@ -1,0 +1,9 @@
+using System;
+
+namespace Domain.Base
+{
+   public abstract class BaseEntity
+   {
+      public Guid Id { get; set; }
+   }
+}

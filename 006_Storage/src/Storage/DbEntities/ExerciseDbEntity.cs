@@ -1,0 +1,9 @@
+using Storage.DbEntities.Base;
+
+namespace Storage.DbEntities
+{
+	public class ExerciseDbEntity : BaseDbEntity
+	{
+		public string DisplayName { get; set; }
+	}
+}

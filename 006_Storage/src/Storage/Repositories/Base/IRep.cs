@@ -1,0 +1,9 @@
+using System;
+
+namespace Storage.Repositories.Base
+{
+    public interface IRep
+    {
+        Type TableType { get; }
+    }
+}
