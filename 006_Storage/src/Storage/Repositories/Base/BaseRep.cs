@@ -30,7 +30,7 @@ namespace Storage.Repositories.Base
 
 		public async Task RemoveAll(IEnumerable<TDbEntity> dbEntities)
 		{
-			await _connection.DeleteAllAsync(dbEntities);
+			foreach (var dbEntity in dbEntities) await _connection.DeleteAsync(dbEntity);
 		}
 
 		public Type TableType

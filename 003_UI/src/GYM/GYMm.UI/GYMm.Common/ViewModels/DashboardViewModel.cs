@@ -3,17 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Caliburn.Micro;
-using GYMm.Models;
+using Models;
 using System.Collections.ObjectModel;
-using GYMm.Domain;
+using Domain;
 using System.IO;
 using System.Collections.Specialized;
 using LocalSettings;
 using Windows.UI.Popups;
-using GYMm.Domain.Base;
-using Windows.UI.Xaml.Media.Animation;
+using Domain.Base;
 using GYMm.Utils;
-using Windows.Storage.Pickers;
 using Common.Utils;
 using Common.Extensions;
 
@@ -126,7 +124,7 @@ namespace GYMm.UI.ViewModels
 
         private static async Task TimeForRate()
         {
-            if (LocalSettings.GYMSettingsStorage.RateDialogIsShown && LocalSettings.GYMSettingsStorage.IncRateAttemptCount() == LocalSettings.GYMSettingsStorage.LaunchCountForRate)
+            if (!LocalSettings.GYMSettingsStorage.RateDialogIsShown && LocalSettings.GYMSettingsStorage.IncRateAttemptCount() == LocalSettings.GYMSettingsStorage.LaunchCountForRate)
             {
                 var dialog = new MessageDialog("If you enjoy using GYM Guru, please take a moment to rate the app? Thank for your support!", "Rate GYM Guru");
                 dialog.Commands.Add(new UICommand("Rate Now", async (x) =>

@@ -3,7 +3,6 @@ using Common.Extensions;
 using Common.UI.Controls.Utils;
 using Common.Utils;
 using Domain;
-using GYMm.UI.Views;
 using Models;
 using System;
 using System.Collections.Generic;

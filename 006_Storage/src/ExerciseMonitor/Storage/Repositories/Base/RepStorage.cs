@@ -26,7 +26,7 @@ namespace Storage.Repositories.Base
         {
             var reps = GetAllReps();
             var repTableTypes = reps.Select(x => x.TableType).ToArray();
-            await _gymConnection.CreateTablesAsync(repTableTypes);
+            await _gymConnection.CreateTablesAsync(CreateFlags.None, repTableTypes);
         }
 
         public IEnumerable<IRep> GetAllReps()
