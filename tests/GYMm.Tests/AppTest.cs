@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using Caliburn.Micro;
+using Domain;
 using GYMm.UI.ViewModels;
+using Models;
 using Windows.UI.Popups;
 using Windows.UI.Xaml;
 using Xunit;
@@ -51,12 +55,41 @@ namespace GYMm.Tests
             return Assert.IsType<T>(IoC.Get<INavigationService>().CurrentViewModel);
         }
 
-        /// <summary>Launches and taps "start" (StartView.Button_Click).</summary>
+        /// <summary>Taps "start" (StartView.Button_Click).</summary>
+        protected static DashboardViewModel ShowDashboard()
+        {
+            Tap(() => IoC.Get<INavigationService>().NavigateToViewModel<DashboardViewModel>());
+            return Shown<DashboardViewModel>();
+        }
+
         protected static DashboardViewModel LaunchDashboard()
         {
             Launch();
-            Tap(() => IoC.Get<INavigationService>().NavigateToViewModel<DashboardViewModel>());
-            return Shown<DashboardViewModel>();
+            return ShowDashboard();
+        }
+
+        /// <summary>Saves an exercise with these workouts through the launched app's model.</summary>
+        protected static Exercise Seed(string name, params ExerciseLog[] logs)
+        {
+            var exercise = new Exercise { DisplayName = name, ExerciseLogs = logs.ToList() };
+            Tap(() => IoC.Get<GymModel>().SaveExerciseAsync(exercise));
+            return exercise;
+        }
+
+        protected static List<Exercise> LoadAll()
+        {
+            List<Exercise> exercises = null;
+            Tap(async () => exercises = await IoC.Get<GymModel>().LoadAllAsync());
+            return exercises;
+        }
+
+        protected static ExerciseLog Log(DateTime date, params (double weight, int reps)[] sets)
+        {
+            return new ExerciseLog
+            {
+                LogDate = date,
+                Sets = sets.Select((x, i) => new SetLog { Weight = x.weight, Repetitions = x.reps, EndDateTime = date.AddMinutes(i) }).ToList()
+            };
         }
     }
 }

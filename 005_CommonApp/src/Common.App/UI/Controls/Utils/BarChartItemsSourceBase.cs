@@ -40,7 +40,7 @@ namespace Common.UI.Controls.Utils
 				frontItem = FrontItems.IsAvailableIndex (i) ? FrontItems [i] : new BarItem<T>(Guid.Empty, default(T));
 				backItem = BackItems.IsAvailableIndex (i) ? BackItems [i] : new BarItem<T>(Guid.Empty, default(T));
 
-				act.Invoke (res, frontItem, backItem, i, i == Count);
+				act.Invoke (res, frontItem, backItem, i, i == Count - 1);
 			}
 
 			return res;
