@@ -18,6 +18,12 @@ namespace GYMm.UI.Views
             }
         }
 
+        public ExerciseView()
+        {
+            InitializeComponent();
+            Bars.Clicked = new Common.Utils.GuidRelayCommand(OnBarClicked);
+        }
+
         private double _yDeltaAcc = 0;
 
         private void RepsInput_ManipulationCompleted(object sender, ManipulationCompletedRoutedEventArgs e)

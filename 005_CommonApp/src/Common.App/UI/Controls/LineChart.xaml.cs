@@ -75,6 +75,8 @@ namespace Common.UI.Controls
                     Height = elWidth,
                     Fill = new SolidColorBrush(Windows.UI.Colors.White),
                 };
+                el.PointerEntered += el_PointerEntered;
+                el.PointerExited += el_PointerExited;
 
                 Canvas.SetLeft(el, point.X - elWidth / 2);
                 Canvas.SetTop(el, point.Y - elWidth / 2);

@@ -7,6 +7,11 @@ namespace Common.UI.Controls
 {
     public class CustomGridView : GridView
     {
+        public CustomGridView()
+        {
+            SizeChanged += CustomGridView_SizeChanged;
+        }
+
         private void CustomGridView_SizeChanged(object sender, SizeChangedEventArgs e)
         {
             if (ItemsPanelRoot != null&&this.ItemsPanelRoot.Children!=null)
