@@ -19,6 +19,8 @@ namespace Common.UI.Controls
 			timer.Interval = TimeSpan.FromMilliseconds(50);
 			timer.Tick += timer_Tick;
 			timer.Start();
+			this.Loaded += (s, e) => timer.Start();
+			this.Unloaded += (s, e) => timer.Stop();
 		}
 
 		void timer_Tick(object sender, object e)

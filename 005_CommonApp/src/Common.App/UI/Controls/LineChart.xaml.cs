@@ -120,7 +120,7 @@ namespace Common.UI.Controls
             var dx = canvasWidth / (values.Count() > 1 ? values.Count() - 1 : 1);
             var maxValue = values.Max();
             return values.Select((double value, int i) => {
-                var y = canvasHeight - canvasHeight * (value / maxValue);
+                var y = canvasHeight - canvasHeight * (maxValue == 0 ? 0 : value / maxValue);
                 return new Windows.Foundation.Point(dx * i, y);
             }
             );

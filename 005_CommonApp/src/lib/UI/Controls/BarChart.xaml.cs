@@ -137,7 +137,7 @@ namespace Common.UI.Controls
 
         private int GetStepsCount(double v)
         {
-            return MAP_ITEMS.First(x => v <= x.Value).StepsCount;
+            return MAP_ITEMS.FirstOrDefault(x => v <= x.Value)?.StepsCount ?? MAP_ITEMS.Last().StepsCount;
         }
 
         private IEnumerable<UIElement> RelativeBars
@@ -213,7 +213,7 @@ namespace Common.UI.Controls
 
         private double MapValue(double v)
         {
-            return MAP_ITEMS.First(x => v <= x.Value).Value;
+            return MAP_ITEMS.FirstOrDefault(x => v <= x.Value)?.Value ?? v;
         }
 
         private void UpdateLL(double maxValue, int count)

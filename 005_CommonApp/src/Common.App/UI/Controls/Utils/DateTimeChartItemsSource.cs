@@ -58,7 +58,7 @@ namespace Common.UI.Controls.Utils
             
             var minValue = 0;
 
-			return (value - minValue) / (MaxValue - minValue);
+			return MaxValue == minValue ? 0 : (value - minValue) / (MaxValue - minValue);
 		}
 	}
 }
