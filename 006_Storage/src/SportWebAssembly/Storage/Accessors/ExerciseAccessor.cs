@@ -185,8 +185,8 @@ namespace Storage.Accessors
         {
             if (exerciseLog != null)
             {
-                await _exerciseRep.Exists(exerciseId);
-                if (exerciseId == Guid.Empty)
+                var exists = await _exerciseRep.Exists(exerciseId);
+                if (exerciseId == Guid.Empty || !exists)
                 {
                     throw new ArgumentNullException("Exercise with selected id doesn't exists");
                 }
@@ -221,7 +221,7 @@ namespace Storage.Accessors
                 {
                     throw new ArgumentOutOfRangeException("setLog is empty");
                 }
-                var exerciseLog = await _exerciseLogRep.GetByExerciseId(exerciseLogId);
+                var exerciseLog = await _exerciseLogRep.GetByIdAsync(exerciseLogId);
                 if (exerciseLog == null)
                 {
                     throw new ArgumentNullException("ExerciseLog with selected id doesn't exists");
