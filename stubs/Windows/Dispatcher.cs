@@ -121,10 +121,19 @@ namespace Windows.UI.Xaml
 
         public event EventHandler<object> Tick;
 
+        private Windows.UI.Core.CoreDispatcher _dispatcher;
+
         public void Start()
         {
+            Stop();
             _due = DateTime.UtcNow + Interval;
-            ((Windows.UI.Core.CoreDispatcher)global::System.Threading.SynchronizationContext.Current).Timers.Add(this);
+            _dispatcher = (Windows.UI.Core.CoreDispatcher)global::System.Threading.SynchronizationContext.Current;
+            _dispatcher.Timers.Add(this);
+        }
+
+        public void Stop()
+        {
+            _dispatcher?.Timers.Remove(this);
         }
 
         internal bool IsDue()

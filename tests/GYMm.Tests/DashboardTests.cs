@@ -34,12 +34,16 @@ namespace GYMm.Tests
         }
 
         [Fact]
-        public void Without_a_saved_order_all_are_listed_and_a_saved_id_that_is_gone_is_skipped()
+        public void Without_a_saved_order_or_missing_from_it_all_are_listed_and_a_saved_id_that_is_gone_is_skipped()
         {
             Launch();
             var squat = Seed("Squat");
             var row = Seed("Row");
             Assert.Equal(2, ShowDashboard().Items.Count);
+
+            GYMSettingsStorage.SaveOrder(new[] { row.Id });
+            Launch();
+            Assert.Equal(new[] { "Row", "Squat" }, ShowDashboard().Items.Select(x => x.ExerciseDisplayName));
 
             GYMSettingsStorage.SaveOrder(new[] { row.Id, Guid.NewGuid(), squat.Id });
             Launch();

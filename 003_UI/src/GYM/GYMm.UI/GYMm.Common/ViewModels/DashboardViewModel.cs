@@ -170,7 +170,8 @@ namespace GYMm.UI.ViewModels
             var bindedOrder = (LocalSettings.GYMSettingsStorage.LoadOrder() ?? new List<Guid>()).Select((x, i) => new { Index = i, ExerciseId = x });
             if (bindedOrder.IsNullOrEmpty()) return loadedLookups;
             var ordered = from l in loadedLookups
-                          join b in bindedOrder on l.ExerciseId equals b.ExerciseId
+                          join b in bindedOrder on l.ExerciseId equals b.ExerciseId into g
+                          from b in g.DefaultIfEmpty(new { Index = int.MaxValue, ExerciseId = l.ExerciseId })
                           orderby b.Index
                           select new { Index = b.Index, ExerciseLookup = l };
             return ordered.Select(x => x.ExerciseLookup);
@@ -248,9 +249,9 @@ namespace GYMm.UI.ViewModels
             }
             else
             {
-                UICommandInvokedHandler handler = (x) =>
+                UICommandInvokedHandler handler = async (x) =>
                 {
-                    RemoveExercise();
+                    await RemoveExercise();
                 };
                 await MessageDialogHelper.ShowDialogAsync("CONFIRMATION", "Do you really want to remove the exercise?", new UICommand("Remove", handler));
             }
@@ -311,12 +312,13 @@ namespace GYMm.UI.ViewModels
         }
         public async Task SendDbToEmail()
         {
+            Windows.Storage.Streams.InMemoryRandomAccessStream stream = null;
             try
             {
                 var exercises = await _model.LoadAllAsync();
                 var result = XmlModel.ToXDoc(exercises);
 
-                var stream = new Windows.Storage.Streams.InMemoryRandomAccessStream();
+                stream = new Windows.Storage.Streams.InMemoryRandomAccessStream();
                 result.Save(stream.AsStream());
 
                 await EmailUtils.ShowComposeNewEmailAsync(stream, "DB.xml", string.Format("This is your exercises database on {0}.", DateTimeHelper.Now), "support@mail.example");
@@ -324,6 +326,7 @@ namespace GYMm.UI.ViewModels
             }
             catch (Exception ex)
             {
+                stream?.Dispose();
                 var dialog = new MessageDialog(ex.Message, "Some problems occured during sending");
                 dialog.ShowAsync();
             }

@@ -256,6 +256,7 @@ namespace GYMm.UI.ViewModels
             base.OnActivate();
 
             _exercise = Parameter;
+            _timer.Start();
 
             await InitAsync(false);
         }
@@ -263,6 +264,7 @@ namespace GYMm.UI.ViewModels
         protected override void OnDeactivate(bool close)
         {
             base.OnDeactivate(close);
+            _timer.Stop();
         }
 
         private async Task InitAsync(bool load = true)
