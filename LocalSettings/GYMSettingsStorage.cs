@@ -5,10 +5,10 @@ namespace LocalSettings
 {
   public class GYMSettingsStorage : BaseSettingsStorage
   {
-    private static string BLA_KEY = "VISIBILITY_SETTINGS_BLA_KEY";
+    private static string ORDER_KEY = "VISIBILITY_SETTINGS_BLA_KEY";
     private static Func<string, Guid> guidParser = (string s) => { return Guid.Parse(s); };
-    public static List<Guid> LoadOrder() { return LoadChain(BLA_KEY, guidParser); }
-    public static void SaveOrder(IEnumerable<Guid> items) { SaveChain(BLA_KEY, items); }
+    public static List<Guid> LoadOrder() { return LoadChain(ORDER_KEY, guidParser); }
+    public static void SaveOrder(IEnumerable<Guid> items) { SaveChain(ORDER_KEY, items); }
     public static void Reset() { SaveOrder(null); }
 
     /// <summary>

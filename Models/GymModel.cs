@@ -92,9 +92,9 @@ namespace Models {
 			}
 		}
 
-		public async Task SaveExerciseDisplayNameAsync( Guid ExerciseId, string displayName) {
+		public async Task SaveExerciseDisplayNameAsync( Guid exerciseId, string displayName) {
 			using (await _lock.Lock()) {
-				await _accessor.UpdateExerciseDisplayNameAsync(ExerciseId, displayName);
+				await _accessor.UpdateExerciseDisplayNameAsync(exerciseId, displayName);
 			}
 		}
 		

@@ -25,22 +25,22 @@ namespace Common.Extensions
             }
         }
 
-        public static bool IsAvailableIndex<T>(this IEnumerable<T> mas, int index)
+        public static bool IsAvailableIndex<T>(this IEnumerable<T> items, int index)
         {
-            if (mas.IsNullOrEmpty())
+            if (items.IsNullOrEmpty())
             {
                 return false;
             }
 
-            return index >= 0 && index < mas.Count();
+            return index >= 0 && index < items.Count();
         }
-        public static T GetSafe<T>(this IList<T> mas, int index, T def)
+        public static T GetSafe<T>(this IList<T> items, int index, T def)
         {
-            if (!mas.IsAvailableIndex(index))
+            if (!items.IsAvailableIndex(index))
             {
                 return def;
             }
-            return mas[index];
+            return items[index];
         }
 
         public static TRes With<T, TRes>(this T o, Func<T, TRes> evaluator)

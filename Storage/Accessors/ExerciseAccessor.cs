@@ -126,13 +126,13 @@ namespace Storage.Accessors
             return exercises;
         }
 
-        static ExerciseLog ExerciseLogFromDbEntity(ExerciseLogDbEntity dbExerciseLog, IEnumerable<SetLogDbEntity> setLogDbEntitys)
+        static ExerciseLog ExerciseLogFromDbEntity(ExerciseLogDbEntity dbExerciseLog, IEnumerable<SetLogDbEntity> dbSetLogs)
         {
             return new ExerciseLog
             {
                 Id = dbExerciseLog.Id,
                 LogDate = dbExerciseLog.LogDate,
-                Sets = setLogDbEntitys.Return(x => x.Select(y => SetLogFromDbEntity(y)).ToList(), new List<SetLog>())
+                Sets = dbSetLogs.Return(x => x.Select(y => SetLogFromDbEntity(y)).ToList(), new List<SetLog>())
             };
         }
 

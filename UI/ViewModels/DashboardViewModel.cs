@@ -167,10 +167,10 @@ namespace GYMm.UI.ViewModels
 
         private static IEnumerable<ExerciseLookup> ApplyOrder(List<ExerciseLookup> loadedLookups)
         {
-            var bindedOrder = (LocalSettings.GYMSettingsStorage.LoadOrder() ?? new List<Guid>()).Select((x, i) => new { Index = i, ExerciseId = x });
-            if (bindedOrder.IsNullOrEmpty()) return loadedLookups;
+            var savedOrder = (LocalSettings.GYMSettingsStorage.LoadOrder() ?? new List<Guid>()).Select((x, i) => new { Index = i, ExerciseId = x });
+            if (savedOrder.IsNullOrEmpty()) return loadedLookups;
             var ordered = from l in loadedLookups
-                          join b in bindedOrder on l.ExerciseId equals b.ExerciseId into g
+                          join b in savedOrder on l.ExerciseId equals b.ExerciseId into g
                           from b in g.DefaultIfEmpty(new { Index = int.MaxValue, ExerciseId = l.ExerciseId })
                           orderby b.Index
                           select new { Index = b.Index, ExerciseLookup = l };

@@ -120,11 +120,11 @@ namespace GYMm.UI.ViewModels
             set { if (_recordVolume != value) { _recordVolume = value; NotifyOfPropertyChange("RecordVolume"); } }
         }
 
-        private int _totalPrev;
+        private int _lastVolume;
         public int LastVolume
         {
-            get { return _totalPrev; }
-            set { if (_totalPrev != value) { _totalPrev = value; NotifyOfPropertyChange("LastVolume"); } }
+            get { return _lastVolume; }
+            set { if (_lastVolume != value) { _lastVolume = value; NotifyOfPropertyChange("LastVolume"); } }
         }
 
         private double _volume;
@@ -276,7 +276,7 @@ namespace GYMm.UI.ViewModels
             Update();
         }
 
-        private void SetBla()
+        private void SetCurrentAndPreviousLogs()
         {
             var selectedIndex = SelectedExerciseLogIndex;
 
@@ -303,7 +303,7 @@ namespace GYMm.UI.ViewModels
 
         private void Update()
         {
-            SetBla();
+            SetCurrentAndPreviousLogs();
 
             IsFirstWorkout = _exercise.ExerciseLogs.Count == 0;
 
@@ -460,7 +460,7 @@ namespace GYMm.UI.ViewModels
         {
             if (SelectedExerciseLogIndex != 0)
             {                
-                await ShowPastProhibitedMEssage();
+                await ShowPastProhibitedMessage();
                 return;
             }
             else if (IsZero(weight) || reps <= 0 || (weight * reps) > MAX_VOLUME)
@@ -493,7 +493,7 @@ namespace GYMm.UI.ViewModels
             HideAddSetLogDialog();
         }
 
-        private async Task ShowPastProhibitedMEssage()
+        private async Task ShowPastProhibitedMessage()
         {
             var message = new MessageDialog("You can't log sets in the past!");
             await message.ShowAsync();
@@ -528,7 +528,7 @@ namespace GYMm.UI.ViewModels
         {
             if (SelectedExerciseLogIndex != 0)
             {
-                await ShowPastProhibitedMEssage();
+                await ShowPastProhibitedMessage();
             }
             else
             {

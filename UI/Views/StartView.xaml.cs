@@ -33,9 +33,9 @@ namespace GYMm.UI.Views
         {
             RotateStoryboard.Begin();
 
-            int d = 60;
-            K1.KeyTime = KeyTime.FromTimeSpan(TimeSpan.FromSeconds(d));
-            K2.KeyTime = KeyTime.FromTimeSpan(TimeSpan.FromSeconds(d));
+            int fillSeconds = 60;
+            K1.KeyTime = KeyTime.FromTimeSpan(TimeSpan.FromSeconds(fillSeconds));
+            K2.KeyTime = KeyTime.FromTimeSpan(TimeSpan.FromSeconds(fillSeconds));
 
             FillStoryboard.Begin();
         }

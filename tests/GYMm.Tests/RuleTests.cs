@@ -98,13 +98,13 @@ namespace GYMm.Tests
             var source = new DateTimeChartItemsSource(new Dictionary<DateTime, double> { [start.AddHours(2)] = 80, [start] = 40 });
 
             Assert.Equal((80.0, start, start.AddHours(2)), (source.MaxValue, source.MinDate, source.MaxDate));
-            Assert.Equal(0.5, source.ValueProprtion(40, 1));
+            Assert.Equal(0.5, source.ValueProportion(40, 1));
             Assert.Equal(new[] { 0.0, 0.5, 1.0 }, new[] { 0, 1, 2 }.Select(x => source.DateProportion(start.AddHours(x))));
 
             var single = new DateTimeChartItemsSource(new Dictionary<DateTime, double> { [start] = 40 });
             Assert.Equal(-1, single.DateProportion(start, -1));
             var empty = new DateTimeChartItemsSource(new Dictionary<DateTime, double>());
-            Assert.Equal((7.0, 9.0), (empty.DateProportion(start, 7), empty.ValueProprtion(40, 9)));
+            Assert.Equal((7.0, 9.0), (empty.DateProportion(start, 7), empty.ValueProportion(40, 9)));
         }
 
         [Theory]

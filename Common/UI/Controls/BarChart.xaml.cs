@@ -127,7 +127,7 @@ namespace Common.UI.Controls
                 return;
             }
 
-            UpdateLL(MapValue(valuesSource.Max), GetStepsCount(valuesSource.Max));
+            UpdateScale(MapValue(valuesSource.Max), GetStepsCount(valuesSource.Max));
 
             foreach (var bar in RelativeBars(valuesSource, canvasWidth, canvasHeight, Background, Foreground).ToList())
             {
@@ -216,7 +216,7 @@ namespace Common.UI.Controls
             return MAP_ITEMS.FirstOrDefault(x => v <= x.Value)?.Value ?? v;
         }
 
-        private void UpdateLL(double maxValue, int count)
+        private void UpdateScale(double maxValue, int count)
         {
             this.BackGrid.RowDefinitions.Clear();
             this.BackGrid.Children.Clear();

@@ -72,7 +72,7 @@ namespace Common.UI.Controls
 			foreach (var item in Source.Items) {
 				var value = item.Value;
 				var key = item.Key;
-                var height = Source.ValueProprtion(value, 1) * ActualHeight;
+                var height = Source.ValueProportion(value, 1) * ActualHeight;
 				var left = Source.DateProportion (key, 0) * ActualWidth - (float)barWidth / 2f;
 
                 var rec = new Windows.UI.Xaml.Shapes.Rectangle()

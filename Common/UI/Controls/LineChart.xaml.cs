@@ -95,24 +95,24 @@ namespace Common.UI.Controls
             ChangeSize(sender as Ellipse, 30, true);
         }
 
-        static private void ChangeSize(Ellipse el, double delt, bool increase)
+        static private void ChangeSize(Ellipse el, double delta, bool increase)
         {
             if (increase)
             {
-                el.Width = el.Width + delt;
-                el.Height = el.Height + delt;
+                el.Width = el.Width + delta;
+                el.Height = el.Height + delta;
 
-                Canvas.SetLeft(el, Canvas.GetLeft(el) - delt / 2);
-                Canvas.SetTop(el, Canvas.GetTop(el) - delt / 2);
+                Canvas.SetLeft(el, Canvas.GetLeft(el) - delta / 2);
+                Canvas.SetTop(el, Canvas.GetTop(el) - delta / 2);
 
                 return;
             }
 
-            el.Width = el.Width - delt;
-            el.Height = el.Height - delt;
+            el.Width = el.Width - delta;
+            el.Height = el.Height - delta;
 
-            Canvas.SetLeft(el, Canvas.GetLeft(el) + delt / 2);
-            Canvas.SetTop(el, Canvas.GetTop(el) + delt / 2);
+            Canvas.SetLeft(el, Canvas.GetLeft(el) + delta / 2);
+            Canvas.SetTop(el, Canvas.GetTop(el) + delta / 2);
         }
 
         private IEnumerable<Point> Convert(IEnumerable<double> values, double canvasWidth, double canvasHeight)
@@ -126,11 +126,11 @@ namespace Common.UI.Controls
             );
         }
 
-        private PointCollection ToPointCollection(IEnumerable<Windows.Foundation.Point> points, bool addB = false, double canvasWidth = 0, double canvasHeight = 0)
+        private PointCollection ToPointCollection(IEnumerable<Windows.Foundation.Point> points, bool addBottom = false, double canvasWidth = 0, double canvasHeight = 0)
         {
             var pointCollection = new PointCollection();
 
-            if (addB)
+            if (addBottom)
             {
                 pointCollection.Add(new Windows.Foundation.Point(points.First().X, canvasHeight));
             }
@@ -140,7 +140,7 @@ namespace Common.UI.Controls
                 pointCollection.Add(p);
             }
 
-            if (addB)
+            if (addBottom)
             {
                 pointCollection.Add(new Windows.Foundation.Point(points.Last().X, canvasHeight));
             }

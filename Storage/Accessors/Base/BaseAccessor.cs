@@ -20,7 +20,7 @@ namespace Storage.Accessors.Base
             _rep = rep;
         }
 
-        public async Task<IEnumerable<TEntity>> GetAllActivitiesAsync()
+        public async Task<IEnumerable<TEntity>> GetAllAsync()
         {            
             var dbEntityList = await _rep.GetAll();
             return (from dbEntity in dbEntityList select FromDbEntity(dbEntity));

@@ -50,7 +50,7 @@ namespace Common.UI.Controls.Utils
 			return prop.TotalSeconds / (max - MinDate).TotalSeconds;
 		}
 
-		public double ValueProprtion(double value, double def)// MinValue = 0; (value - MinValue)/(MaxValue - MinValue)
+		public double ValueProportion(double value, double def)// MinValue = 0; (value - MinValue)/(MaxValue - MinValue)
 		{
 			if (Items.IsNullOrEmpty ()) {
 				return def;
