@@ -78,12 +78,9 @@ namespace Models {
 		}
 
 		public async Task<Exercise> LoadExerciseByIdAsync(Guid exerciseId) {
-			Exercise exercise = null;
 			using (await _lock.Lock()) {
-				exercise = await _accessor.GetExerciseByIdAsync(exerciseId);
+				return await _accessor.GetExerciseByIdAsync(exerciseId);
 			}
-
-			return exercise;
 		}
 
 		public async Task RemoveExerciseAsync(Guid exerciseId) {

@@ -24,11 +24,9 @@ namespace Models
 
 		private static IEnumerable<XObject> GetXContent(ExerciseLog log)
 		{
-			yield return new XElement("date", new object[2]
-			{
+			yield return new XElement("date",
 				new XAttribute("ticks", log.LogDate.Ticks),
-				log.LogDate.ToString("yyyy MMMM dd HH:mm:ss")
-			});
+				log.LogDate.ToString("yyyy MMMM dd HH:mm:ss"));
 
 			if (log.Sets != null && log.Sets.Count > 0)
 				foreach (var exSet in log.Sets)

@@ -92,7 +92,7 @@ namespace Storage.Accessors
                         DisplayName = dbExercise.DisplayName,
                         ExerciseId = dbExercise.Id,
                         Date = lastLogDate,
-                        RecordWeight = joined[dbExercise.Id].Max(x => (double)x.Weight),
+                        RecordWeight = joined[dbExercise.Id].Max(x => x.Weight),
                         MaxWeight = maxWeight
                     };
 					return result;

@@ -18,7 +18,7 @@ namespace Storage.Repositories
         public async Task<List<ExerciseLogDbEntity>> GetByExerciseId(Guid exerciseId)
         {
             var query = $"Select * From {TableName} where FK_ExerciseId = ?";
-            var list = await _connection.QueryAsync<ExerciseLogDbEntity>($"{query}", exerciseId);
+            var list = await _connection.QueryAsync<ExerciseLogDbEntity>(query, exerciseId);
 
             return list;
         }
@@ -29,7 +29,7 @@ namespace Storage.Repositories
 
             var query = $"Select * From {TableName} where FK_ExerciseId in ({string.Join(",", ids.Select(x => "?"))})";
 
-            var logs = await _connection.QueryAsync<ExerciseLogDbEntity>($"{query}", ids);
+            var logs = await _connection.QueryAsync<ExerciseLogDbEntity>(query, ids);
 
             return logs;
         }

@@ -32,7 +32,7 @@ namespace Storage.Repositories
         {
             var query = $"Update {TableName} Set DisplayName = ? where Id = ?";
 
-            await _connection.ExecuteAsync($"{query}", displayName ?? string.Empty, exerciseId);
+            await _connection.ExecuteAsync(query, displayName ?? string.Empty, exerciseId);
         }
     }
 }

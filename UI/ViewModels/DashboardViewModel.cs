@@ -124,18 +124,18 @@ namespace GYMm.UI.ViewModels
 
         private static async Task TimeForRate()
         {
-            if (!LocalSettings.GYMSettingsStorage.RateDialogIsShown && LocalSettings.GYMSettingsStorage.IncRateAttemptCount() == LocalSettings.GYMSettingsStorage.LaunchCountForRate)
+            if (!GYMSettingsStorage.RateDialogIsShown && GYMSettingsStorage.IncRateAttemptCount() == GYMSettingsStorage.LaunchCountForRate)
             {
                 var dialog = new MessageDialog("If you enjoy using GYM Guru, please take a moment to rate the app? Thank for your support!", "Rate GYM Guru");
                 dialog.Commands.Add(new UICommand("Rate Now", async (x) =>
                 {
-                    LocalSettings.GYMSettingsStorage.RateDialogIsShown = true;
+                    GYMSettingsStorage.RateDialogIsShown = true;
                     Uri storeLink = new Uri("ms-windows-store:reviewapp?appid=YOUR_APP_ID");
                     await Windows.System.Launcher.LaunchUriAsync(storeLink);
                 }));
                 dialog.Commands.Add(new UICommand("Later", (x) =>
                 {
-                    LocalSettings.GYMSettingsStorage.IncLaunchCountForRate();
+                    GYMSettingsStorage.IncLaunchCountForRate();
                 }));
                 await dialog.ShowAsync();
             }
@@ -167,7 +167,7 @@ namespace GYMm.UI.ViewModels
 
         private static IEnumerable<ExerciseLookup> ApplyOrder(List<ExerciseLookup> loadedLookups)
         {
-            var savedOrder = (LocalSettings.GYMSettingsStorage.LoadOrder() ?? new List<Guid>()).Select((x, i) => new { Index = i, ExerciseId = x });
+            var savedOrder = (GYMSettingsStorage.LoadOrder() ?? new List<Guid>()).Select((x, i) => new { Index = i, ExerciseId = x });
             if (savedOrder.IsNullOrEmpty()) return loadedLookups;
             var ordered = from l in loadedLookups
                           join b in savedOrder on l.ExerciseId equals b.ExerciseId into g
@@ -218,7 +218,7 @@ namespace GYMm.UI.ViewModels
             _lastNavigatedExerciseId = id;
             var exercise = await _model.LoadExerciseByIdAsync(id);
             ShowProgress = false;
-            Caliburn.Micro.NavigationExtensions.NavigateToViewModel<ExerciseViewModel>(Caliburn.Micro.IoC.Get<INavigationService>(), exercise);
+            IoC.Get<INavigationService>().NavigateToViewModel<ExerciseViewModel>(exercise);
         }
 
         public async Task CreateNewExercise()
@@ -302,7 +302,7 @@ namespace GYMm.UI.ViewModels
 
         public void SaveItemsOrder()
         {
-            LocalSettings.GYMSettingsStorage.SaveOrder(Items.Select(x => x.ExerciseId));
+            GYMSettingsStorage.SaveOrder(Items.Select(x => x.ExerciseId));
         }
 
         public async Task SaveAll()

@@ -534,7 +534,7 @@ namespace GYMm.UI.ViewModels
             {
                 ResetSelection();                
 
-                await Common.Utils.MessageDialogHelper.ShowDialogAsync("CONFIRMATION", "Do you really want to remove the exercise set log?", new UICommand("Remove", x => RemoveSelectedSetLog()));
+                await MessageDialogHelper.ShowDialogAsync("CONFIRMATION", "Do you really want to remove the exercise set log?", new UICommand("Remove", x => RemoveSelectedSetLog()));
             }
         }
 

@@ -73,7 +73,7 @@ namespace Common.UI.Controls
 				var value = item.Value;
 				var key = item.Key;
                 var height = Source.ValueProportion(value, 1) * ActualHeight;
-				var left = Source.DateProportion (key, 0) * ActualWidth - (float)barWidth / 2f;
+				var left = Source.DateProportion (key, 0) * ActualWidth - barWidth / 2f;
 
                 var rec = new Windows.UI.Xaml.Shapes.Rectangle()
 				{

@@ -47,7 +47,7 @@ namespace Common.UI.Controls.Utils
 
 			var prop = date - MinDate;
 
-			return prop.TotalSeconds / (max - MinDate).TotalSeconds;
+			return prop.TotalSeconds / total.TotalSeconds;
 		}
 
 		public double ValueProportion(double value, double def)// MinValue = 0; (value - MinValue)/(MaxValue - MinValue)
