@@ -9,7 +9,7 @@ using Xunit;
 
 namespace GYMm.Tests
 {
-    /// <summary>The storage rules the jobs rest on, through GymModel over a real database file.</summary>
+    /// <summary>The storage rules the app rests on, through GymModel over a real database file.</summary>
     public class StorageTests : AppTest
     {
         private readonly RepStorage _storage = new RepStorage();
